@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace PC.Achievements
+{
+    public class PCAchievementsManager : MonoBehaviour
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace PC.Actors
+{
+    public class PCActorsManager : ScriptableObject
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace PC.Audio
+{
+    public class PCMainMenuAudioManager : ScriptableObject
+    {
+    }
+}

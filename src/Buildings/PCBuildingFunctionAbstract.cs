@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace PC.Buildings
+{
+    public abstract class PCBuildingFunctionAbstract : ScriptableObject
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace PC.Buildings
+{
+    public class PCBuildingManager : ScriptableObject
+    {
+    }
+}

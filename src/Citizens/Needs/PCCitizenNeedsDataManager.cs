@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace PC.Citizens.Needs
+{
+    public class PCCitizenNeedsDataManager : ScriptableObject
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace PC.Citizens
+{
+    public class PCCitizenLeadersCommentsManager : ScriptableObject
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace PC.Commands
+{
+    public class PCGameLoadCommand : PCScriptableObjectWithFactory<PCGameLoadCommand>
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace PC.Commands
+{
+    public class PCGameSaveCommand : PCScriptableObjectWithFactory<PCGameSaveCommand>
+    {
+    }
+}

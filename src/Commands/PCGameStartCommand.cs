@@ -1,0 +1,6 @@
+namespace PC.Commands
+{
+    public class PCGameStartCommand : PCScriptableObjectWithFactory<PCGameStartCommand>
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace PC.Conditions
+{
+    public class PCConditionalKeysManager : ScriptableObject
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace PC.ContentLock
+{
+    public class PCContentLockManager : ScriptableObject
+    {
+    }
+}

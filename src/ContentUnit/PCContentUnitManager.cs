@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace PC.ContentUnit
+{
+    public class PCContentUnitManager : ScriptableObject
+    {
+    }
+}

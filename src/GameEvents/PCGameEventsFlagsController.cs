@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace PC.GameEvents
+{
+    public class PCGameEventsFlagsController : ScriptableObject
+    {
+    }
+}

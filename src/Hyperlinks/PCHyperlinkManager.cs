@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace PC.Hyperlinks
+{
+    public class PCHyperlinkManager : ScriptableObject
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace PC.Laws
+{
+    public class PCLawManager : ScriptableObject
+    {
+    }
+}

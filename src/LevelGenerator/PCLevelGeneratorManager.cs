@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace PC.LevelGenerator
+{
+    public class PCLevelGeneratorManager : ScriptableObject
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace PC.Localization
+{
+    public class PCConditionalLocalizationManager : ScriptableObject
+    {
+    }
+}

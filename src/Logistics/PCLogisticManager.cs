@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace PC.Logistics
+{
+    public class PCLogisticManager : ScriptableObject
+    {
+    }
+}

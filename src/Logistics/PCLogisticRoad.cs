@@ -1,0 +1,8 @@
+using VM;
+
+namespace PC.Logistics
+{
+    public class PCLogisticRoad : VMSerializableScriptableObject
+    {
+    }
+}

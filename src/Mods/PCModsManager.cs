@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace PC.Mods
+{
+    public class PCModsManager : ScriptableObject
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace PC.Notifications
+{
+    public interface INotificationManager
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace PC.Notifications
+{
+    public class PCNotificationManager : ScriptableObject, INotificationManager
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace PC.Onboarding
+{
+    public class PCOnboardingSequenceManager : ScriptableObject
+    {
+    }
+}

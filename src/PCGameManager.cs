@@ -1,0 +1,9 @@
+using UnityEngine;
+using VM;
+
+namespace PC
+{
+    public class PCGameManager : ScriptableObject, IGameManager, ISceneInitializator, ISerializableRootsProvider
+    {
+    }
+}

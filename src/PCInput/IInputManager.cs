@@ -1,0 +1,6 @@
+namespace PC.PCInput
+{
+    public interface IInputManager
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace PC.PCInput
+{
+    public class PCInputManager : MonoBehaviour, IInputManager
+    {
+    }
+}

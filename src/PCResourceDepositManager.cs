@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace PC
+{
+    public class PCResourceDepositManager : ScriptableObject
+    {
+    }
+}

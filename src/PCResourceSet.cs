@@ -1,0 +1,11 @@
+using Zenject;
+
+namespace PC
+{
+    public class PCResourceSet
+    {
+        public class Factory : PlaceholderFactory<PCResourceSet>
+        {
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace PC.Positions
+{
+    public class PCPositionChangeCommandManager : ScriptableObject
+    {
+    }
+}

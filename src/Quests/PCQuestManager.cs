@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace PC.Quests
+{
+    public class PCQuestManager : ScriptableObject
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace PC.SaveLoad
+{
+    public class PCSaveSlotsManager : ScriptableObject
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace PC.Scenarios
+{
+    public class PCScenarioManager : ScriptableObject
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace PC.Settings
+{
+    public class PCDayPhaseSettingsManager : ScriptableObject
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace PC.StoryChapters
+{
+    public class PCStoryChaptersManager : ScriptableObject
+    {
+    }
+}

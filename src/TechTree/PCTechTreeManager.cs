@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace PC.TechTree
+{
+    public class PCTechTreeManager : ScriptableObject
+    {
+    }
+}

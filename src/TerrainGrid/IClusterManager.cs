@@ -1,0 +1,6 @@
+namespace PC.TerrainGrid
+{
+    public interface IClusterManager
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace PC.TerrainGrid
+{
+    public class PCDepositGroupSelectionController : MonoBehaviour
+    {
+    }
+}

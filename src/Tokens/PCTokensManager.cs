@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace PC.Tokens
+{
+    public class PCTokensManager : ScriptableObject
+    {
+    }
+}

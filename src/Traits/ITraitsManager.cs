@@ -1,0 +1,6 @@
+namespace PC.Traits
+{
+    public interface ITraitsManager
+    {
+    }
+}

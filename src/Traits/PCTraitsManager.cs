@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace PC.Traits
+{
+    public class PCTraitsManager : ScriptableObject, ITraitsManager
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace PC.UI
+{
+    public interface IUIController
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace PC.UI
+{
+    public class PCUIBottomToolbarController : MonoBehaviour
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+using Zenject;
+
+namespace VM
+{
+    public class GenericMonoFactory : PlaceholderFactory<MonoBehaviour>
+    {
+    }
+}

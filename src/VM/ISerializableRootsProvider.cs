@@ -1,0 +1,6 @@
+namespace VM
+{
+    public interface ISerializableRootsProvider
+    {
+    }
+}

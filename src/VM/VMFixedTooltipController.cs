@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace VM
+{
+    public class VMFixedTooltipController : MonoBehaviour
+    {
+    }
+}

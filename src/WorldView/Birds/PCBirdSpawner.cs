@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace PC.WorldView.Birds
+{
+    public class PCBirdSpawner : MonoBehaviour
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace PC.WorldView
+{
+    public class PCHeatmapController : MonoBehaviour
+    {
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for Unity's Camera.
+namespace UnityEngine
+{
+    public class Camera : Component
+    {
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for Zenject's Inject attribute: marks a field that the container fills.
+using System;
+
+namespace Zenject
+{
+    [AttributeUsage(AttributeTargets.Field)]
+    public class InjectAttribute : Attribute
+    {
+    }
+}
