@@ -16,7 +16,7 @@ namespace UnityEngine
         {
             var aIsNull = ReferenceEquals(a, null) || a.destroyed;
             var bIsNull = ReferenceEquals(b, null) || b.destroyed;
-            return aIsNull && bIsNull || ReferenceEquals(a, b) && !aIsNull;
+            return aIsNull ? bIsNull : ReferenceEquals(a, b);
         }
 
         public static bool operator !=(Object a, Object b)
@@ -40,25 +40,19 @@ namespace UnityEngine
 
         public static T Instantiate<T>(T original) where T : Object
         {
-            if (original is Component component)
+            var component = original as Component;
+            var copy = new GameObject(component.gameObject.name + "(Clone)");
+            Object result = null;
+            foreach (var source in component.gameObject.Components.Where(c => !(c is Transform)))
             {
-                var copy = new GameObject(component.gameObject.name + "(Clone)");
-                Object result = null;
-                foreach (var source in component.gameObject.Components.Where(c => !(c is Transform)))
+                var copied = copy.Attach((Component)source.MemberwiseClone());
+                if (ReferenceEquals(source, component))
                 {
-                    var copied = copy.Attach((Component)source.MemberwiseClone());
-                    if (ReferenceEquals(source, component))
-                    {
-                        result = copied;
-                    }
+                    result = copied;
                 }
-
-                return (T)result;
             }
 
-            var clone = (T)original.MemberwiseClone();
-            clone.name = original.name + "(Clone)";
-            return clone;
+            return (T)result;
         }
 
         public static T Instantiate<T>(T original, Transform parent) where T : Object
