@@ -139,6 +139,20 @@ namespace PC.Tests
             Assert.Same(kept, project.Resolve<PCTerrainGridController>());
         }
 
+        [Fact]
+        public void SceneTrackingStopsWhenDestroyedWithNoSceneCounted()
+        {
+            var project = new DiContainer();
+            var installer = Component<PCMonoInstaller>();
+            Run(project, installer);
+            SceneManager.UnloadScene(SceneManager.LoadScene("Game", installer.gameObject));
+
+            var kept = new GameObject("Kept").AddComponent<PCTerrainGridController>();
+            project.BindInstance(kept);
+            SceneManager.UnloadScene(SceneManager.LoadScene("PCWorld"));
+            Assert.Same(kept, project.Resolve<PCTerrainGridController>());
+        }
+
         private static void AssertWorldBound(DiContainer project, PCWorldInstaller world)
         {
             Assert.Same(world.TerrainGridController, project.Resolve<PCTerrainGridController>());

@@ -94,9 +94,10 @@ namespace PC.Installers
         {
             // The sceneUnloaded handler stays subscribed after destruction so the bindings of
             // scenes that are still loaded can be cleared when they unload; WasDestroyed lets the
-            // last such unload remove it.
+            // last such unload remove it, and it is removed at once when none is counted.
             WasDestroyed = true;
             SceneManager.sceneLoaded -= OnSceneLoaded;
+            TryUnsubscribeSceneUnloaded();
 
             TerrainGridController = null;
             TerrainGridSelectionController = null;
