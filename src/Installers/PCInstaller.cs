@@ -320,21 +320,21 @@ namespace PC.Installers
         {
             // Every active PCInputManager in the loaded scenes is found. A scene-placed one takes
             // priority over the prefab.
-            var inputManager = UnityEngine.Object.FindObjectsOfType<PCInputManager>();
+            var inputManagers = UnityEngine.Object.FindObjectsOfType<PCInputManager>();
             
-            if (inputManager.Length != 0)
+            if (inputManagers.Length != 0)
             {
                 // With more than one, only the first found is bound, and the rest stay in the
                 // scene unbound.
-                if (inputManager.Length > 1)
+                if (inputManagers.Length > 1)
                 {
-                    Debug.LogError($"There are {inputManager.Length} components of type {nameof(PCInputManager)} in the scene!" +
+                    Debug.LogError($"There are {inputManagers.Length} components of type {nameof(PCInputManager)} in the scene!" +
                         $" This should not be possible.");
                 }
                 
                 // NonLazy creates the binding when the container starts, not when IInputManager is
                 // first requested.
-                Container.Bind<IInputManager>().To<PCInputManager>().FromInstance(inputManager[0]).AsCached().NonLazy();
+                Container.Bind<IInputManager>().To<PCInputManager>().FromInstance(inputManagers[0]).AsCached().NonLazy();
             }
             else
             {
