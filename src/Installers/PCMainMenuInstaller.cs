@@ -151,11 +151,9 @@ namespace PC.Installers
             // from the prefab.
             var inputManagers = FindObjectsOfType<PCInput.PCInputManager>();
 
-            bool isInputManagerInstanceExist = inputManagers.Length > 0;
-            if (isInputManagerInstanceExist)
+            if (inputManagers.Length > 0)
             {
-                bool isMoreThanOneInstanceExist = inputManagers.Length > 1;
-                if (isMoreThanOneInstanceExist)
+                if (inputManagers.Length > 1)
                 {
                     // Only the first instance found is bound; any others stay in the scene
                     // unbound.
