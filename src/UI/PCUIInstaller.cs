@@ -16,7 +16,7 @@ namespace PC.UI {
         [SerializeField]
         private PCUICitizenIconsVisualDefinition CitizenIconsVisualDefinition;
         [SerializeField]
-        private global::PCUICommonVisualDefinition CommonVisualDefinition;
+        private PCUICommonVisualDefinition CommonVisualDefinition;
         [SerializeField]
         private VMFixedTooltipData FixedTooltipData;
         [SerializeField]
