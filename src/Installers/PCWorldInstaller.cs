@@ -104,8 +104,7 @@ namespace PC.Installers
         }
 
         /// <summary>
-        /// The original comment says this is a temporary measure to avoid errors when the scene
-        /// restarts.
+        /// A temporary measure to avoid errors when the scene restarts.
         /// </summary>
         private void OnDestroy()
         {//Временное решение, чтобы избежать ошибок при перезапуске сцены
